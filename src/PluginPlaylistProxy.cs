@@ -27,6 +27,12 @@ namespace PluginPlaylists
             this.cpp_destroy();
         }
 
+        private unsafe void cpp_destroy()
+        {
+            Marshal.FreeHGlobal((IntPtr)m_ActivePlugins);
+            m_ActivePlugins = null;
+        }
+
         private unsafe PlaylistInfo PlaylistInfoNativeToManaged(CPlaylistInfo* infoNative)
         {
             PlaylistInfo info = null;
@@ -53,6 +59,11 @@ namespace PluginPlaylists
             {
                 this.cpp_destroy();
             }
+        }
+
+        ~PluginPlaylistProxy()
+        {
+            Dispose(false);
         }
 
         public void Dispose()

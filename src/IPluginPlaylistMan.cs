@@ -1,0 +1,6 @@
+namespace PluginPlaylists
+{
+    public interface IPluginPlaylistMan
+    {
+    }
+}
