@@ -35,9 +35,7 @@ namespace PluginPlaylists
 
         private unsafe PlaylistInfo PlaylistInfoNativeToManaged(CPlaylistInfo* infoNative)
         {
-            PlaylistInfo info = null;
-
-            info = new PlaylistInfo();
+            PlaylistInfo info = new PlaylistInfo();
             // new string copies each native character array, so the returned object keeps no
             // dependence on infoNative staying valid.
             info.Id = new string(infoNative->Id);
