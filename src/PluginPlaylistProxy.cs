@@ -15,11 +15,10 @@ namespace PluginPlaylists
             //-----------------------------------------------------------------
             // Initialize structures
             //-----------------------------------------------------------------
-            std.fn* activePlugins = (std.fn*)Marshal.AllocHGlobal(sizeof(std.fn));
-            *activePlugins = new std.fn();
+            m_ActivePlugins = (std.fn*)Marshal.AllocHGlobal(sizeof(std.fn));
+            *m_ActivePlugins = new std.fn();
             // The list lives in AllocHGlobal memory, so the garbage collector never moves or frees
             // it.
-            m_ActivePlugins = activePlugins;
         }
 
         private void UnmanagedCrap()
